@@ -229,9 +229,9 @@ namespace GeosyntheticsDesign
         internal System.Windows.Forms.TextBox textBoxSubgradeThickness;
         private System.Windows.Forms.Label labelSubgradeModulus;
         internal System.Windows.Forms.TextBox textBoxSubgradeModulus;
-        internal System.Windows.Forms.RadioButton radioButtonGGB;
-        internal System.Windows.Forms.RadioButton radioButtonGGM;
-        internal System.Windows.Forms.RadioButton radioButtonGTB;
+        private System.Windows.Forms.RadioButton radioButtonGGB;
+        private System.Windows.Forms.RadioButton radioButtonGGM;
+        private System.Windows.Forms.RadioButton radioButtonGTB;
         internal System.Windows.Forms.RadioButton radioButtonGTM;
         internal System.Windows.Forms.Button buttonCalculate;
         internal System.Windows.Forms.TextBox textBoxResults;
