@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -154,15 +155,15 @@ namespace GeosyntheticsDesign
                 {
                     readFile = resHan.ReadLine();
                     // A split count of 2 keeps everything after the first comma in the max part.
-                    XINMIN[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[0]);
-                    XINMAX[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[1]);
+                    XINMIN[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[0], CultureInfo.InvariantCulture);
+                    XINMAX[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[1], CultureInfo.InvariantCulture);
                 }
 
                 for (int k = 1; k <= NOUT; k++)
                 {
                     readFile = resHan.ReadLine();
-                    YOUTMIN[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[0]);
-                    YOUTMAX[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[1]);
+                    YOUTMIN[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[0], CultureInfo.InvariantCulture);
+                    YOUTMAX[k] = Convert.ToDouble(readFile.Split(",".ToCharArray(), 2)[1], CultureInfo.InvariantCulture);
                 }
 
                 hFileIn.Close();
@@ -189,12 +190,12 @@ namespace GeosyntheticsDesign
                     for (int k = 1; k <= Nodes[j]; k++)
                     {
                         readFile = resHan.ReadLine();
-                        B[k, j] = Convert.ToDouble(readFile);
+                        B[k, j] = Convert.ToDouble(readFile, CultureInfo.InvariantCulture);
 
                         for (int l = 1; l <= Nodes[j - 1]; l++)
                         {
                             readFile = resHan.ReadLine();
-                            W[l, k, j] = Convert.ToDouble(readFile);
+                            W[l, k, j] = Convert.ToDouble(readFile, CultureInfo.InvariantCulture);
                         }
 
                     }

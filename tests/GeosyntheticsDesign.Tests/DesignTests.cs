@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -73,6 +74,19 @@ namespace GeosyntheticsDesign.Tests
             MainCalc.readANNInfo();
             Assert.Equal("1322.78", Convert.ToDouble(MainCalc.ANNProcess(6, Pavement, "unreinforced_cs")).ToString("0.00"));
             Assert.Throws<IndexOutOfRangeException>(() => MainCalc.ANNProcess(6, Pavement, "GGX_CS"));
+
+            // The network files hold period decimals, whatever the culture the program runs in.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                MainCalc.readANNInfo();
+                Assert.Equal(1322.78, Convert.ToDouble(MainCalc.ANNProcess(6, Pavement, "Unreinforced_CS")), 2);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
