@@ -98,15 +98,15 @@ namespace GeosyntheticsDesign
 
                 string directoryString = folderNameString[i];
 
-                FileInfo newFile = new FileInfo(Common.executivePath.ToString() + "\\ANN\\" + directoryString + "\\ANN_Weights.info");
+                FileInfo newFile = new FileInfo(Common.executivePath + "\\ANN\\" + directoryString + "\\ANN_Weights.info");
                 // Every network's files are copied over the same two files in the program folder
                 // and then opened by relative name, which is why the current directory is set
                 // next.
-                newFile.CopyTo(Common.executivePath.ToString() + "\\ANN_Weights.info", true);
-                newFile = new FileInfo(Common.executivePath.ToString() + "\\ANN\\" + directoryString + "\\Network.info");
-                newFile.CopyTo(Common.executivePath.ToString() + "\\Network.info", true);
+                newFile.CopyTo(Common.executivePath + "\\ANN_Weights.info", true);
+                newFile = new FileInfo(Common.executivePath + "\\ANN\\" + directoryString + "\\Network.info");
+                newFile.CopyTo(Common.executivePath + "\\Network.info", true);
 
-                Directory.SetCurrentDirectory(Common.executivePath.ToString());
+                Directory.SetCurrentDirectory(Common.executivePath);
 
                 FileStream hFileIn;
 
@@ -374,7 +374,7 @@ namespace GeosyntheticsDesign
             try
             {
                 // FileMode.Create replaces any earlier Results.txt.
-                hFileOut = new FileStream(Common.executivePath.ToString() + "\\Results.txt", FileMode.Create, FileAccess.Write);
+                hFileOut = new FileStream(Common.executivePath + "\\Results.txt", FileMode.Create, FileAccess.Write);
             }
             catch (Exception)
             {
@@ -443,7 +443,7 @@ namespace GeosyntheticsDesign
             FileStream hFileOut;
             try
             {
-                hFileOut = new FileStream(Common.executivePath.ToString() + "\\Results.txt", FileMode.Create, FileAccess.Write);
+                hFileOut = new FileStream(Common.executivePath + "\\Results.txt", FileMode.Create, FileAccess.Write);
             }
             catch (Exception)
             {
@@ -508,7 +508,7 @@ namespace GeosyntheticsDesign
             FileStream hFileOut;
             try
             {
-                hFileOut = new FileStream(Common.executivePath.ToString() + "\\Results.txt", FileMode.Create, FileAccess.Write);
+                hFileOut = new FileStream(Common.executivePath + "\\Results.txt", FileMode.Create, FileAccess.Write);
             }
             catch (Exception)
             {
@@ -570,7 +570,7 @@ namespace GeosyntheticsDesign
             FileStream hFileOut;
             try
             {
-                hFileOut = new FileStream(Common.executivePath.ToString() + "\\Results.txt", FileMode.Create, FileAccess.Write);
+                hFileOut = new FileStream(Common.executivePath + "\\Results.txt", FileMode.Create, FileAccess.Write);
             }
             catch (Exception)
             {
