@@ -122,8 +122,7 @@ namespace GeosyntheticsDesign
                 }
 
                 StreamReader resHan = new StreamReader(hFileIn);
-                string readFile = "";
-                readFile = resHan.ReadLine();
+                string readFile = resHan.ReadLine();
                 // Network.info holds one value per line: the layer count, the input count, each
                 // layer's node count, then FMin, FMax and FGain, then one "min,max" line per input
                 // and one per output.
@@ -251,7 +250,6 @@ namespace GeosyntheticsDesign
             // i stays -1 if the name matches no folder, and the array lookup below then throws
             // IndexOutOfRangeException.
             int i = -1;
-            string NeuralNetworkPredictions;
             for (int a = 0; a < totalStructureTypes; a++)
                 if (annFolderName.ToUpper() == folderNameString[a].ToUpper())
                 {
@@ -325,9 +323,7 @@ namespace GeosyntheticsDesign
 
             // Only the first output is returned, as text in the current culture. Callers parse it
             // back with Convert.
-            NeuralNetworkPredictions = YOUT[1].ToString();
-
-            return NeuralNetworkPredictions;
+            return YOUT[1].ToString();
         }
 
 
