@@ -1,9 +1,3 @@
-using System.Configuration;
-using System.Runtime.ConstrainedExecution;
-using System.Windows.Forms;
-using System.Security;
-using System.Security.Permissions;
-
 namespace GeosyntheticsDesign.Properties
 {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
