@@ -72,8 +72,8 @@ namespace GeosyntheticsDesign.Tests
         public void ANNProcessFindsANetworkByNameInAnyCase()
         {
             MainCalc.readANNInfo();
-            Assert.Equal("1322.78", Convert.ToDouble(MainCalc.ANNProcess(6, Pavement, "unreinforced_cs")).ToString("0.00"));
-            Assert.Throws<IndexOutOfRangeException>(() => MainCalc.ANNProcess(6, Pavement, "GGX_CS"));
+            Assert.Equal("1322.78", Convert.ToDouble(MainCalc.ANNProcess(Pavement.Length, Pavement, "unreinforced_cs")).ToString("0.00"));
+            Assert.Throws<IndexOutOfRangeException>(() => MainCalc.ANNProcess(Pavement.Length, Pavement, "GGX_CS"));
 
             // The network files hold period decimals, whatever the culture the program runs in.
             CultureInfo culture = CultureInfo.CurrentCulture;
@@ -81,7 +81,7 @@ namespace GeosyntheticsDesign.Tests
             {
                 CultureInfo.CurrentCulture = new CultureInfo("de-DE");
                 MainCalc.readANNInfo();
-                Assert.Equal(1322.78, Convert.ToDouble(MainCalc.ANNProcess(6, Pavement, "Unreinforced_CS")), 2);
+                Assert.Equal(1322.78, Convert.ToDouble(MainCalc.ANNProcess(Pavement.Length, Pavement, "Unreinforced_CS")), 2);
             }
             finally
             {
